@@ -79,6 +79,10 @@ namespace AccessMap
             }
         }
 
+        void accMapDG_RowLoaded(object sender, RowLoadedEventArgs e)
+        {
+        }
+
         private void refreshBT_Click(object sender, RoutedEventArgs e)
         {
             refreshAccMap();

@@ -54,9 +54,10 @@ namespace AccessMap
             try
             {
                 string errorMsg = e.ExceptionObject.Message + e.ExceptionObject.StackTrace;
-                // Double quotes become single quotes and CRLF becomes a literal \n, so the message
+                // Double quotes become single quotes and the runtime's line break (Environment.NewLine)
+                // becomes a literal \n, so the message
                 // fits inside the double-quoted JavaScript string passed to Eval.
-                errorMsg = errorMsg.Replace('"', '\'').Replace("\r\n", @"\n");
+                errorMsg = errorMsg.Replace('"', '\'').Replace(Environment.NewLine, @"\n");
 
                 // Throws the error in the page's script, so the browser shows it as a script
                 // error.
