@@ -14,7 +14,7 @@ public class AppTests
 {
     static RadGridView Grid() => (RadGridView)((FrameworkElement)Application.Current.RootVisual).FindName("accMapDG");
 
-    /// <summary>Starts the real App through the plug-in with the typed lines; records the rows each time a line is read.</summary>
+    /// <summary>The typed lines; records the grid's rows each time a line is read.</summary>
     class Typed(string lines) : StringReader(lines)
     {
         public List<object> Rows = [];
@@ -25,6 +25,7 @@ public class AppTests
         }
     }
 
+    /// <summary>Starts the real App through the plug-in with the typed lines.</summary>
     static (string Output, string Error) Run(Typed input)
     {
         StringWriter output = new StringWriter(), error = new StringWriter();
