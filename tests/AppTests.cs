@@ -12,6 +12,9 @@ using Xunit;
 
 public class AppTests
 {
+    static readonly object[] Headers = ["ID", "User Group", "Hall", "Office", "Main Building", "Side Builing"];
+    static readonly double[] LockGroupWidths = [32.0, 48, 104, 96];
+
     static RadGridView Grid() => (RadGridView)((FrameworkElement)Application.Current.RootVisual).FindName("accMapDG");
 
     /// <summary>The typed lines; records the grid's rows each time a line is read.</summary>
@@ -44,9 +47,9 @@ public class AppTests
         string output = Run(new Typed("")).Output;
 
         RadGridView grid = Grid();
-        Assert.Equal(["ID", "User Group", "Hall", "Office", "Main Building", "Side Builing"], grid.Columns.Select(c => c.Header));
+        Assert.Equal(Headers, grid.Columns.Select(c => c.Header));
         var lockGroupColumns = grid.Columns.Skip(2).ToList();
-        Assert.Equal([32.0, 48, 104, 96], lockGroupColumns.Select(c => c.Width));
+        Assert.Equal(LockGroupWidths, lockGroupColumns.Select(c => c.Width));
         Assert.Equal(["1", "2", "3", "4"], lockGroupColumns.Select(c => c.UniqueName));
         Assert.Equal(4, lockGroupColumns.Select(c => c.CellTemplate).Where(t => t != null).Distinct().Count());
         Assert.Equal([1, 2, 3, 4], ((IEnumerable<UserGroup>)grid.ItemsSource).Select(u => u.UserGroupID));
@@ -62,8 +65,8 @@ public class AppTests
         string output = Run(input).Output;
 
         RadGridView grid = Grid();
-        Assert.Equal(["ID", "User Group", "Hall", "Office", "Main Building", "Side Builing"], grid.Columns.Select(c => c.Header));
-        Assert.Equal([32.0, 48, 104, 96], grid.Columns.Skip(2).Select(c => c.Width));
+        Assert.Equal(Headers, grid.Columns.Select(c => c.Header));
+        Assert.Equal(LockGroupWidths, grid.Columns.Skip(2).Select(c => c.Width));
         Assert.Equal(3, input.Rows.Distinct().Count());
         Assert.Equal([1, 2, 3, 4], ((IEnumerable<UserGroup>)grid.ItemsSource).Select(u => u.UserGroupID));
         Assert.Equal(3, Count(output, "[Refresh]"));
