@@ -48,34 +48,34 @@ namespace AccessMap
         /// </summary>
         public static ObservableCollection<LockGroup> createDemoData_LockGroupList()//GridView need the ObservableCollection<>
         {
-            ObservableCollection<LockGroup> lUserGroupList = new ObservableCollection<LockGroup>();
-            LockGroup lUserGroupEntry = new LockGroup();
-            lUserGroupEntry.LockGroupID = 1;
-            lUserGroupEntry.LockGroupName = "Hall";
-            lUserGroupEntry.Description = "";
-            lUserGroupEntry.LockRep = true;
-            lUserGroupList.Add(lUserGroupEntry);
-            lUserGroupEntry = new LockGroup();
-            lUserGroupEntry.LockGroupID = 2;
-            lUserGroupEntry.LockGroupName = "Office";
-            lUserGroupEntry.Description = "";
-            lUserGroupEntry.LockRep = true;
-            lUserGroupList.Add(lUserGroupEntry);
-            lUserGroupEntry = new LockGroup();
-            lUserGroupEntry.LockGroupID = 3;
+            ObservableCollection<LockGroup> lLockGroupList = new ObservableCollection<LockGroup>();
+            LockGroup lLockGroupEntry = new LockGroup();
+            lLockGroupEntry.LockGroupID = 1;
+            lLockGroupEntry.LockGroupName = "Hall";
+            lLockGroupEntry.Description = "";
+            lLockGroupEntry.LockRep = true;
+            lLockGroupList.Add(lLockGroupEntry);
+            lLockGroupEntry = new LockGroup();
+            lLockGroupEntry.LockGroupID = 2;
+            lLockGroupEntry.LockGroupName = "Office";
+            lLockGroupEntry.Description = "";
+            lLockGroupEntry.LockRep = true;
+            lLockGroupList.Add(lLockGroupEntry);
+            lLockGroupEntry = new LockGroup();
+            lLockGroupEntry.LockGroupID = 3;
             // This name is 13 characters, so its column width comes out at 104 (13 * 8), below the
             // 160 limit.
-            lUserGroupEntry.LockGroupName = "Main Building";
-            lUserGroupEntry.Description = "";
-            lUserGroupEntry.LockRep = false;
-            lUserGroupList.Add(lUserGroupEntry);
-            lUserGroupEntry = new LockGroup();
-            lUserGroupEntry.LockGroupID = 4;
-            lUserGroupEntry.LockGroupName = "Side Builing";
-            lUserGroupEntry.Description = "";
-            lUserGroupEntry.LockRep = false;
-            lUserGroupList.Add(lUserGroupEntry);
-            return lUserGroupList;
+            lLockGroupEntry.LockGroupName = "Main Building";
+            lLockGroupEntry.Description = "";
+            lLockGroupEntry.LockRep = false;
+            lLockGroupList.Add(lLockGroupEntry);
+            lLockGroupEntry = new LockGroup();
+            lLockGroupEntry.LockGroupID = 4;
+            lLockGroupEntry.LockGroupName = "Side Builing";
+            lLockGroupEntry.Description = "";
+            lLockGroupEntry.LockRep = false;
+            lLockGroupList.Add(lLockGroupEntry);
+            return lLockGroupList;
         }
     }
 }
